@@ -1,0 +1,9 @@
+namespace BrasarelTool {
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class PenColor {
+        public PenColor() {
+        }
+    }
+}
