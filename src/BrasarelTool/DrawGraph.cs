@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BrasarelToolApi = BrasarelTool.BrasarelToolApi;
+using BrasarelToolApi;
 
 namespace BrasarelTool {
 	/// <summary>

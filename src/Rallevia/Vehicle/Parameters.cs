@@ -15,8 +15,8 @@ namespace Rallevia.Vehicle
         public static class Dynamics
         {
             /// <summary>
-            /// Resets every dynamics value to its default. Nothing shown calls it, so the
-            /// properties stay 0.0 until it runs.
+            /// Resets every dynamics value to its default. Program.Main calls it before the window
+            /// opens; until it runs the properties are 0.0.
             /// </summary>
             public static void Initialize()
             {
