@@ -7,8 +7,15 @@ namespace WindowsFormsApplication1
 {
     public partial class Form1 : Form
     {
+        /// <summary>
+        /// Value axis per DrawGraph.ValueType: km/h/s, N per motor car, % of the highest current.
+        /// </summary>
+        private static readonly double[] yMax = { 4.0, 80000.0, 120.0 };
+        private static readonly double[] yInterval = { 1.0, 10000.0, 20.0 };
+
         private Bitmap bitmap;
         private DrawGraph graph;
+        private OldBrasarel.TrainDat.Acceleration[] acp = new OldBrasarel.TrainDat.Acceleration[8];
 
         public Form1()
         {
@@ -16,7 +23,7 @@ namespace WindowsFormsApplication1
             this.bitmap = this.createBitmap();
             this.graph = new DrawGraph(this.bitmap);
             this.graph.BackGroundColor = Color.Black;
-            this.redraw();
+            this.comboBox1.SelectedIndex = (int)DrawGraph.ValueType.Acceleration;
         }
 
         private Bitmap createBitmap()
@@ -26,11 +33,20 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// DrawBase toggles the flip of the Graphics object, so SizeChanged comes before each one.
+        /// Line 0 is the running resistance, lines 1 to 8 the notches; until a Train.dat is
+        /// loaded every notch is 0 and only the grid is drawn.
         /// </summary>
         private void redraw()
         {
             this.graph.SizeChanged(this.bitmap);
             this.graph.DrawBase(this.bitmap);
+            if (this.graph.MaxAcceleration(this.acp) > 0)
+            {
+                DrawGraph.ValueType type = (DrawGraph.ValueType)this.comboBox1.SelectedIndex;
+                bool subResistance = this.checkBox1.Checked;
+                int index = (int)this.numericUpDown1.Value - 1;
+                this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), this.graph.CalcPoints(this.acp, type, subResistance), index);
+            }
             this.pictureBox1.Image = this.bitmap;
             this.pictureBox1.Invalidate();
         }
@@ -47,7 +63,37 @@ namespace WindowsFormsApplication1
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)
         {
-            this.toolStripStatusLabel1.Text = string.Format("速度: {0:0.0} km/h　値: {1:0.##}", this.graph.PointX(e.X), this.graph.PointY(e.Y));
+            this.toolStripStatusLabel1.Text = string.Format("速度: {0:0.0} km/h　{1}: {2:0.##}", this.graph.PointX(e.X), this.comboBox1.Text, this.graph.PointY(e.Y));
+        }
+
+        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.graph.YMax = yMax[this.comboBox1.SelectedIndex];
+            this.graph.YInterval = yInterval[this.comboBox1.SelectedIndex];
+            this.redraw();
+        }
+
+        private void control_Changed(object sender, EventArgs e)
+        {
+            this.redraw();
+        }
+
+        private void trainDatToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.openFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            // A file without "BVE2" writes nothing, so its notches stay 0 and the window keeps
+            // what it had.
+            OldBrasarel.TrainDat.Acceleration[] read = new OldBrasarel.TrainDat.Acceleration[8];
+            OpenFile.InportTraindat(this.openFileDialog1.FileName, read);
+            if (this.graph.MaxAcceleration(read) > 0)
+            {
+                this.acp = read;
+            }
+            BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
+            this.redraw();
         }
     }
 }
