@@ -16,6 +16,11 @@ namespace WindowsFormsApplication1
         private Bitmap bitmap;
         private DrawGraph graph;
         private OldBrasarel.TrainDat.Acceleration[] acp = new OldBrasarel.TrainDat.Acceleration[8];
+        /// <summary>
+        /// The opened performance table, one (speed, value) table per notch; null while the
+        /// Train.dat's notches are drawn.
+        /// </summary>
+        private double[][,] table;
 
         public Form1()
         {
@@ -33,18 +38,22 @@ namespace WindowsFormsApplication1
 
         /// <summary>
         /// DrawBase toggles the flip of the Graphics object, so SizeChanged comes before each one.
-        /// Line 0 is the running resistance, lines 1 to 8 the notches; until a Train.dat is
-        /// loaded every notch is 0 and only the grid is drawn.
+        /// Line 0 is the running resistance, the others the notches of the table or the
+        /// Train.dat; until either is loaded every notch is 0 and only the grid is drawn.
         /// </summary>
         private void redraw()
         {
             this.graph.SizeChanged(this.bitmap);
             this.graph.DrawBase(this.bitmap);
-            if (this.graph.MaxAcceleration(this.acp) > 0)
+            DrawGraph.ValueType type = (DrawGraph.ValueType)this.comboBox1.SelectedIndex;
+            bool subResistance = this.checkBox1.Checked;
+            int index = (int)this.numericUpDown1.Value - 1;
+            if (this.table != null)
             {
-                DrawGraph.ValueType type = (DrawGraph.ValueType)this.comboBox1.SelectedIndex;
-                bool subResistance = this.checkBox1.Checked;
-                int index = (int)this.numericUpDown1.Value - 1;
+                this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), this.graph.CalcPoints(this.table, type, subResistance), index);
+            }
+            else if (this.graph.MaxAcceleration(this.acp) > 0)
+            {
                 this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), this.graph.CalcPoints(this.acp, type, subResistance), index);
             }
             this.pictureBox1.Image = this.bitmap;
@@ -91,9 +100,48 @@ namespace WindowsFormsApplication1
             if (this.graph.MaxAcceleration(read) > 0)
             {
                 this.acp = read;
+                this.table = null;
+                this.setMaxNotch(read.Length);
             }
             BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
             this.redraw();
+        }
+
+        private void tableToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.openFileDialog2.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            // A null result has shown its warning and leaves the graph as it was; CalcPoints needs
+            // at least one table.
+            double[][,] read = OpenFile.CsvFileParser(this.openFileDialog2.FileName);
+            if (read != null && read.Length > 0)
+            {
+                this.table = read;
+                this.setMaxNotch(read.Length);
+                this.redraw();
+            }
+        }
+
+        private void parametersToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (this.openFileDialog3.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            OpenFile.OpenText(this.openFileDialog3.FileName);
+            BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
+            this.redraw();
+        }
+
+        /// <summary>
+        /// Pens and lines pair up only when MaxNotch is the number of notches drawn.
+        /// </summary>
+        private void setMaxNotch(int maxNotch)
+        {
+            this.graph.MaxNotch = maxNotch;
+            this.numericUpDown1.Maximum = maxNotch;
         }
     }
 }
