@@ -175,12 +175,12 @@ namespace BrasarelTool {
             int columns = table.GetLength(1);
 
             // The table is transposed: each output line holds one speed column across all rows,
-            // values are truncated to int, and every line ends with a trailing comma.
+            // and values are truncated to int.
             for (int column = 0; column < columns; column++) {
                 csv += "\r\n";
                 for (int row = 0; row < rows; row++) {
+                    if (row > 0) csv += ",";
                     csv += ((int)table[row, column]).ToString();
-                    csv += ",";
                 }
             }
             return csv;

@@ -314,8 +314,9 @@ namespace BrasarelToolApi {
             for (int i = 0; i < current.GetLength(0); i++) {
                 for (int v = 0; v < current.GetLength(1); v++) {
                     // Scales current by the ratio maxforce / force; the 0.001 avoids division by
-                    // zero. Row 0 is also scaled, so its speed axis changes as well.
-                    maxCurrent[i, v] = current[i, v] * maxforce[i, v] / (force[i, v] + 0.001);
+                    // zero. Row 0 keeps the speeds.
+                    if (i == 0) maxCurrent[i, v] = current[i, v];
+                    else maxCurrent[i, v] = current[i, v] * maxforce[i, v] / (force[i, v] + 0.001);
                 }
             }
             return maxCurrent;

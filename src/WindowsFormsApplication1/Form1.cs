@@ -12,6 +12,10 @@ namespace WindowsFormsApplication1
         /// </summary>
         private static readonly double[] yMax = { 4.0, 80000.0, 120.0 };
         private static readonly double[] yInterval = { 1.0, 10000.0, 20.0 };
+        /// <summary>
+        /// Speed step (km/h) of the saved tables, which run up to the speed axis' XMax.
+        /// </summary>
+        private const int speedStep = 5;
 
         private Bitmap bitmap;
         private DrawGraph graph;
@@ -102,6 +106,7 @@ namespace WindowsFormsApplication1
                 this.acp = read;
                 this.table = null;
                 this.setMaxNotch(read.Length);
+                this.saveToolStripMenuItem.Enabled = true;
             }
             BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
             this.redraw();
@@ -133,6 +138,46 @@ namespace WindowsFormsApplication1
             OpenFile.OpenText(this.openFileDialog3.FileName);
             BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
             this.redraw();
+        }
+
+        private void forceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.save(BrasarelToolApi.OrigMath.CreateForceTable(this.acp, speedStep, (int)this.graph.XMax));
+        }
+
+        private void maxForceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.save(BrasarelToolApi.OrigMath.CreateMaxForceTable(this.acp, speedStep, (int)this.graph.XMax));
+        }
+
+        private void currentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.save(this.createCurrentTable());
+        }
+
+        private void maxCurrentToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            double[,] force = BrasarelToolApi.OrigMath.CreateForceTable(this.acp, speedStep, (int)this.graph.XMax);
+            double[,] maxForce = BrasarelToolApi.OrigMath.CreateMaxForceTable(this.acp, speedStep, (int)this.graph.XMax);
+            this.save(BrasarelToolApi.OrigMath.CreateMaxCurrentTable(this.createCurrentTable(), force, maxForce));
+        }
+
+        private double[,] createCurrentTable()
+        {
+            return BrasarelToolApi.OrigMath.CreateCurrentTable(this.acp, speedStep, (int)this.graph.XMax, this.graph.MaxAcceleration(this.acp));
+        }
+
+        /// <summary>
+        /// Writes the table with the header CsvFileParser checks; SaveText asks before it
+        /// overwrites a file.
+        /// </summary>
+        private void save(double[,] table)
+        {
+            if (this.saveFileDialog1.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            SaveFile.SaveText(SaveFile.CreateCsv("Brasarel Vehicle Performance Table", table), this.saveFileDialog1.FileName);
         }
 
         /// <summary>
