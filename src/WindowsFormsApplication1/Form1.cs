@@ -52,14 +52,17 @@ namespace WindowsFormsApplication1
             DrawGraph.ValueType type = (DrawGraph.ValueType)this.comboBox1.SelectedIndex;
             bool subResistance = this.checkBox1.Checked;
             int index = (int)this.numericUpDown1.Value - 1;
+            // DrawCurves draws nothing while points stays null.
+            Point[][] points = null;
             if (this.table != null)
             {
-                this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), this.graph.CalcPoints(this.table, type, subResistance), index);
+                points = this.graph.CalcPoints(this.table, type, subResistance);
             }
             else if (this.graph.MaxAcceleration(this.acp) > 0)
             {
-                this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), this.graph.CalcPoints(this.acp, type, subResistance), index);
+                points = this.graph.CalcPoints(this.acp, type, subResistance);
             }
+            this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), points, index);
             this.pictureBox1.Image = this.bitmap;
             this.pictureBox1.Invalidate();
         }
@@ -107,9 +110,9 @@ namespace WindowsFormsApplication1
                 this.table = null;
                 this.setMaxNotch(read.Length);
                 this.saveToolStripMenuItem.Enabled = true;
+                BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
+                this.redraw();
             }
-            BrasarelToolApi.OrigMath.CalcRunningResistanceFactor();
-            this.redraw();
         }
 
         private void tableToolStripMenuItem_Click(object sender, EventArgs e)
