@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Text.RegularExpressions;
 
@@ -16,40 +17,40 @@ class IniReader {
         // Section names are compared case-insensitively here, although ReadIni keeps them
         // case-sensitive, so "[Dynamics]" and "[DYNAMICS]" are both applied, in dictionary order.
         foreach (KeyValuePair<string, Dictionary<string, string>> section in ReadIni(filepath)) {
-            if (section.Key.ToLower() == "dynamics") {
+            if (section.Key.ToLowerInvariant() == "dynamics") {
                 foreach (KeyValuePair<string, string> parameters in section.Value) {
                     double value;
-                    switch (parameters.Key.ToLower()) {
+                    switch (parameters.Key.ToLowerInvariant()) {
                         case "motorcarweight":
                             // A value that fails to parse does not leave the old setting; it
                             // resets it to a fixed default (31500 for weights, 5 for counts, 0.1
                             // and 0.05 for inertia factors).
-                            if (double.TryParse(parameters.Value, out value))
+                            if (double.TryParse(parameters.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                                 Rallevia.Vehicle.Parameters.Dynamics.MotorcarWeight = value;
                             else Rallevia.Vehicle.Parameters.Dynamics.MotorcarWeight = 31500;
                             break;
                         case "motorcarcount":
-                            if (double.TryParse(parameters.Value, out value))
+                            if (double.TryParse(parameters.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                                 Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount = value;
                             else Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount = 5;
                             break;
                         case "trailerweight":
-                            if (double.TryParse(parameters.Value, out value))
+                            if (double.TryParse(parameters.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                                 Rallevia.Vehicle.Parameters.Dynamics.TrailerWeight = value;
                             else Rallevia.Vehicle.Parameters.Dynamics.TrailerWeight = 31500;
                             break;
                         case "trailercount":
-                            if (double.TryParse(parameters.Value, out value))
+                            if (double.TryParse(parameters.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                                 Rallevia.Vehicle.Parameters.Dynamics.TrailerCount = value;
                             else Rallevia.Vehicle.Parameters.Dynamics.TrailerCount = 5;
                             break;
                         case "motorcarinertiafactor":
-                            if (double.TryParse(parameters.Value, out value))
+                            if (double.TryParse(parameters.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                                 Rallevia.Vehicle.Parameters.Dynamics.MotorcarInertiaFactor = value;
                             else Rallevia.Vehicle.Parameters.Dynamics.MotorcarInertiaFactor = 0.1;
                             break;
                         case "trailerinertiafactor":
-                            if (double.TryParse(parameters.Value, out value))
+                            if (double.TryParse(parameters.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value))
                                 Rallevia.Vehicle.Parameters.Dynamics.TrailerInertiaFactor = value;
                             else Rallevia.Vehicle.Parameters.Dynamics.TrailerInertiaFactor = 0.05;
                             break;

@@ -141,6 +141,7 @@ namespace BrasarelTool {
 		/// </summary>
 		public void SizeChanged(Bitmap bitmap)
 		{
+		    this.g.Dispose();
 		    this.g = Graphics.FromImage(bitmap);
 		    this.width = bitmap.Width;
 		    this.height = bitmap.Height;
@@ -231,6 +232,11 @@ namespace BrasarelTool {
             this.drawGrid(g, bitmap, pen);
             
             this.drawNumber(g, bitmap, font, brush);
+            
+            pen.Dispose();
+            brush.Dispose();
+            font.Dispose();
+            this.bgBrush.Dispose();
         }
         
         #region 曲線作成
@@ -486,8 +492,9 @@ namespace BrasarelTool {
 
         #region DrawCurve
         /// <summary>
-        /// Skips drawing when DrawLines would throw on fewer than two points, or when pens and
-        /// lines do not pair up. The selected line is drawn a second time so it ends up on top.
+        /// Skips drawing when any line has fewer than two points, on which DrawLines would throw,
+        /// or when pens and lines do not pair up. The selected line is drawn a second time so it
+        /// ends up on top.
         /// index must be between 0 and MaxNotch-1.
         /// </summary>
         public void DrawCurves(Pen[] pen, Point[][] point, int index)
@@ -498,7 +505,7 @@ namespace BrasarelTool {
 		        return;
 	        }
 	        
-	        if (point[0].Length < 2)
+	        if (Array.Exists(point, line => line.Length < 2))
 	        {
 	        	return;
 	        }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 
@@ -27,7 +28,7 @@ namespace BrasarelTool {
                     csvPaeser.SetDelimiters(new string[] { "," });
 
                     string[] check = csvPaeser.ReadFields();
-                    if (check[0].ToLower().Contains("brasarel vehicle performance table") == false) {
+                    if (check[0].ToLowerInvariant().Contains("brasarel vehicle performance table") == false) {
                         invalidFiletypeDialog(filepath, "性能曲線データ");
                         return null;
                     }
@@ -47,14 +48,14 @@ namespace BrasarelTool {
                     for (int i = 0; i < fields.Count; i++) {
                         double x;
                         // A failed parse leaves 0, so non-numeric cells silently become 0.
-                        double.TryParse(fields[i][0], out x);
+                        double.TryParse(fields[i][0], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out x);
                         fieldsrel[s][i, 0] = x;
 
                         // A row shorter than maxcolumn throws IndexOutOfRange here, and the whole
                         // read is rejected.
                         try {
                             double y;
-                            double.TryParse(fields[i][s + 1], out y);
+                            double.TryParse(fields[i][s + 1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out y);
                             fieldsrel[s][i, 1] = y;
                         }
                         catch {
@@ -78,9 +79,8 @@ namespace BrasarelTool {
         public static void OpenText(string filepath) {
             string check;
             using (System.IO.StreamReader reader = new System.IO.StreamReader(filepath)) {
-                // An empty file makes ReadLine return null, so ToLower throws; this method has no
-                // catch.
-                check = reader.ReadLine().ToLower();
+                // An empty file reads as an empty first line, which is not a parameters header.
+                check = (reader.ReadLine() ?? string.Empty).ToLowerInvariant();
             }
             if (check.Contains("brasarel vehicle parameters")) {
                 IniReader.IniParser(filepath);
@@ -111,11 +111,11 @@ namespace BrasarelTool {
                     // structs are changed in place through the array.
                     for (int i = 0; i < 8; i++) {
                         data = csvPaeser.ReadFields();
-                        acp[i].ConstAccelerationStart = double.Parse(data[0]);
-                        acp[i].ConstAccelerationEnd = double.Parse(data[1]);
-                        acp[i].ConstPowerStart = double.Parse(data[2]);
-                        acp[i].ConstPowerEnd = double.Parse(data[3]);
-                        acp[i].CharacteristicCurveDegree = double.Parse(data[4]);
+                        acp[i].ConstAccelerationStart = double.Parse(data[0], CultureInfo.InvariantCulture);
+                        acp[i].ConstAccelerationEnd = double.Parse(data[1], CultureInfo.InvariantCulture);
+                        acp[i].ConstPowerStart = double.Parse(data[2], CultureInfo.InvariantCulture);
+                        acp[i].ConstPowerEnd = double.Parse(data[3], CultureInfo.InvariantCulture);
+                        acp[i].CharacteristicCurveDegree = double.Parse(data[4], CultureInfo.InvariantCulture);
                     }
                     // Skips 36 lines to reach the motor car weight line; this fixed offset ties
                     // the read to the file layout.
@@ -124,18 +124,18 @@ namespace BrasarelTool {
                     }
                     data = csvPaeser.ReadFields();
                     // Weights are stored in tonnes in the file and converted to kg here.
-                    Rallevia.Vehicle.Parameters.Dynamics.MotorcarWeight = double.Parse(data[0]) * 1000d;
+                    Rallevia.Vehicle.Parameters.Dynamics.MotorcarWeight = double.Parse(data[0], CultureInfo.InvariantCulture) * 1000d;
                     data = csvPaeser.ReadFields();
-                    Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount = double.Parse(data[0]);
+                    Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount = double.Parse(data[0], CultureInfo.InvariantCulture);
                     data = csvPaeser.ReadFields();
-                    Rallevia.Vehicle.Parameters.Dynamics.TrailerWeight = double.Parse(data[0]) * 1000d;
+                    Rallevia.Vehicle.Parameters.Dynamics.TrailerWeight = double.Parse(data[0], CultureInfo.InvariantCulture) * 1000d;
                     data = csvPaeser.ReadFields();
-                    Rallevia.Vehicle.Parameters.Dynamics.TrailerCount = double.Parse(data[0]);
+                    Rallevia.Vehicle.Parameters.Dynamics.TrailerCount = double.Parse(data[0], CultureInfo.InvariantCulture);
                     for (int i = 0; i < 9; i++) {
                         data = csvPaeser.ReadFields();
                     }
                     data = csvPaeser.ReadFields();
-                    Rallevia.Vehicle.Parameters.Original.LoadCompensating = double.Parse(data[0]);
+                    Rallevia.Vehicle.Parameters.Original.LoadCompensating = double.Parse(data[0], CultureInfo.InvariantCulture);
                 }
             }
             catch {
@@ -196,7 +196,7 @@ namespace BrasarelTool {
             try {
                 if (System.IO.File.Exists(filepath)) {
                     // Button2 ("No") is the default. "No" writes nothing but still returns true;
-                    // only Cancel returns false.
+                    // only Cancel and an access error return false.
                     DialogResult dialogResult = MessageBox.Show(filepath + "は既に存在します。上書きしますか？", "ファイルの上書き確認", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
 
                     switch (dialogResult) {
@@ -214,8 +214,8 @@ namespace BrasarelTool {
                 }
             }
             catch (System.UnauthorizedAccessException) {
-                // After an access error the method still returns true.
                 MessageBox.Show(filepath + "へのアクセス許可がありません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
             finally {
                 if (writer != null) {

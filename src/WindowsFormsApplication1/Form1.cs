@@ -62,7 +62,12 @@ namespace WindowsFormsApplication1
             {
                 points = this.graph.CalcPoints(this.acp, type, subResistance);
             }
-            this.graph.DrawCurves(this.graph.SetPenColor(index, subResistance, 0.5), points, index);
+            Pen[] pens = this.graph.SetPenColor(index, subResistance, 0.5);
+            this.graph.DrawCurves(pens, points, index);
+            foreach (Pen pen in pens)
+            {
+                pen.Dispose();
+            }
             this.pictureBox1.Image = this.bitmap;
             this.pictureBox1.Invalidate();
         }
@@ -73,8 +78,10 @@ namespace WindowsFormsApplication1
             {
                 return;
             }
+            Bitmap old = this.bitmap;
             this.bitmap = this.createBitmap();
             this.redraw();
+            old.Dispose();
         }
 
         private void pictureBox1_MouseMove(object sender, MouseEventArgs e)

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using Rallevia.Vehicle;
 using Xunit;
@@ -31,6 +32,10 @@ namespace BrasarelTool.Tests
             Point[][] points = graph.CalcPoints(table, DrawGraph.ValueType.Force, false);
             Assert.Equal(3, points.Length);
             Assert.Equal(new Point(160, 150), points[2][1]);
+
+            // A later notch with a single row draws nothing rather than throwing.
+            graph.MaxNotch = 2;
+            graph.DrawCurves(graph.SetPenColor(0, false, 0.5), graph.CalcPoints(new[] { table[0], new double[,] { { 0, 30000 } } }, DrawGraph.ValueType.Force, false), 0);
         }
 
         [Fact]
@@ -39,7 +44,11 @@ namespace BrasarelTool.Tests
             Parameters.Dynamics.Initialize();
             string path = write("Brasarel Vehicle Parameters", "[Dynamics]", "MotorcarWeight = 40000", "MotorcarCount = 4",
                 "TrailerWeight = 32000", "TrailerCount = 6", "MotorcarInertiaFactor = 0.12", "TrailerInertiaFactor = 0.06");
+            // A culture with a decimal comma still reads the file's decimal points.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             OpenFile.OpenText(path);
+            CultureInfo.CurrentCulture = culture;
             File.Delete(path);
 
             Assert.Equal(40000.0, Parameters.Dynamics.MotorcarWeight);

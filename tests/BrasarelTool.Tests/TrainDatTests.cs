@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using BrasarelToolApi;
@@ -16,7 +17,7 @@ namespace BrasarelTool.Tests
         /// </summary>
         internal static Acceleration[] ImportTrainDat()
         {
-            string[] notches = Enumerable.Range(1, 8).Select(k => string.Format("{0},{0},{1},{2},2", 0.35 * k + 0.2, 10 + 5 * k, 40 + 5 * k)).ToArray();
+            string[] notches = Enumerable.Range(1, 8).Select(k => string.Format(CultureInfo.InvariantCulture, "{0},{0},{1},{2},2", 0.35 * k + 0.2, 10 + 5 * k, 40 + 5 * k)).ToArray();
             string[] lines = new[] { "BVE2000000", "#ACCELERATION" }.Concat(notches)
                 .Concat(Enumerable.Repeat("0", 36)).Concat(new[] { "31.5", "5", "30", "5" })
                 .Concat(Enumerable.Repeat("0", 9)).Concat(new[] { "2" }).ToArray();
@@ -25,7 +26,11 @@ namespace BrasarelTool.Tests
 
             Parameters.Dynamics.Initialize();
             Acceleration[] acp = new Acceleration[8];
+            // A culture with a decimal comma still reads the file's decimal points.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             OpenFile.InportTraindat(path, acp);
+            CultureInfo.CurrentCulture = culture;
             OrigMath.CalcRunningResistanceFactor();
             File.Delete(path);
             return acp;
