@@ -32,7 +32,7 @@ namespace BrasarelTool {
         private int height;
         
         private Color[] colorList;
-        private int penWeidht;
+        private int penWidth;
         private Point[] points;
         private Brush bgBrush;
         
@@ -444,7 +444,7 @@ namespace BrasarelTool {
 		/// <summary>
 		/// Pen 0 is fully transparent when resistance is subtracted, which hides the zero line.
 		/// Only the notch equal to index gets its full colour. The others are passed through
-		/// NonseledtedIndexColor with rate.
+		/// NonselectedIndexColor with rate.
 		/// </summary>
 		public Pen[] SetPenColor(int index, bool subResistance, double rate)
         {
@@ -466,7 +466,7 @@ namespace BrasarelTool {
                     }
                     else
                     {
-                        pen[i + 1] = new Pen(BrasarelToolApi.OrigMath.NonseledtedIndexColor(Color.FromArgb(penColor[j, 0], penColor[j, 1], penColor[j, 2]), rate));
+                        pen[i + 1] = new Pen(BrasarelToolApi.OrigMath.NonselectedIndexColor(Color.FromArgb(penColor[j, 0], penColor[j, 1], penColor[j, 2]), rate));
                     }
                 }
             return pen;

@@ -23,17 +23,17 @@ namespace BrasarelTool {
                     emptyOpenedDialog();
                     return null;
                 }
-                using (Microsoft.VisualBasic.FileIO.TextFieldParser csvPaeser = new Microsoft.VisualBasic.FileIO.TextFieldParser(filepath)) {
-                    csvPaeser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
-                    csvPaeser.SetDelimiters(new string[] { "," });
+                using (Microsoft.VisualBasic.FileIO.TextFieldParser csvParser = new Microsoft.VisualBasic.FileIO.TextFieldParser(filepath)) {
+                    csvParser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
+                    csvParser.SetDelimiters(new string[] { "," });
 
-                    string[] check = csvPaeser.ReadFields();
+                    string[] check = csvParser.ReadFields();
                     if (check[0].ToLowerInvariant().Contains("brasarel vehicle performance table") == false) {
                         invalidFiletypeDialog(filepath, "性能曲線データ");
                         return null;
                     }
-                    while (!csvPaeser.EndOfData) {
-                        string[] readFields = csvPaeser.ReadFields();
+                    while (!csvParser.EndOfData) {
+                        string[] readFields = csvParser.ReadFields();
                         if (readFields[0].StartsWith("#")) continue;
                         if (maxcolumn < readFields.Length) maxcolumn = readFields.Length;
                         fields.Add(readFields);
@@ -95,22 +95,22 @@ namespace BrasarelTool {
         /// </summary>
         /// <param name="filepath">Train.dat file path.</param>
         /// <param name="acp">An array of Acceleration.</param>
-        public static void InportTraindat(string filepath, OldBrasarel.TrainDat.Acceleration[] acp) {
+        public static void ImportTrainDat(string filepath, OldBrasarel.TrainDat.Acceleration[] acp) {
             try {
-                using (Microsoft.VisualBasic.FileIO.TextFieldParser csvPaeser = new Microsoft.VisualBasic.FileIO.TextFieldParser(filepath)) {
-                    csvPaeser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
-                    csvPaeser.SetDelimiters(new string[] { "," });
-                    string[] data = csvPaeser.ReadFields();
+                using (Microsoft.VisualBasic.FileIO.TextFieldParser csvParser = new Microsoft.VisualBasic.FileIO.TextFieldParser(filepath)) {
+                    csvParser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
+                    csvParser.SetDelimiters(new string[] { "," });
+                    string[] data = csvParser.ReadFields();
                     if (data[0].Contains("BVE2") == false) {
                         MessageBox.Show(@filepath + "は有効なTrain.datではありません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     // Skips the second line; the next eight lines are the notch acceleration rows.
-                    data = csvPaeser.ReadFields();
+                    data = csvParser.ReadFields();
                     // Writes into acp[0..7], so the caller must pass at least eight elements; the
                     // structs are changed in place through the array.
                     for (int i = 0; i < 8; i++) {
-                        data = csvPaeser.ReadFields();
+                        data = csvParser.ReadFields();
                         acp[i].ConstAccelerationStart = double.Parse(data[0], CultureInfo.InvariantCulture);
                         acp[i].ConstAccelerationEnd = double.Parse(data[1], CultureInfo.InvariantCulture);
                         acp[i].ConstPowerStart = double.Parse(data[2], CultureInfo.InvariantCulture);
@@ -120,21 +120,21 @@ namespace BrasarelTool {
                     // Skips 36 lines to reach the motor car weight line; this fixed offset ties
                     // the read to the file layout.
                     for (int i = 0; i < 36; i++) {
-                        data = csvPaeser.ReadFields();
+                        data = csvParser.ReadFields();
                     }
-                    data = csvPaeser.ReadFields();
+                    data = csvParser.ReadFields();
                     // Weights are stored in tonnes in the file and converted to kg here.
                     Rallevia.Vehicle.Parameters.Dynamics.MotorcarWeight = double.Parse(data[0], CultureInfo.InvariantCulture) * 1000d;
-                    data = csvPaeser.ReadFields();
+                    data = csvParser.ReadFields();
                     Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount = double.Parse(data[0], CultureInfo.InvariantCulture);
-                    data = csvPaeser.ReadFields();
+                    data = csvParser.ReadFields();
                     Rallevia.Vehicle.Parameters.Dynamics.TrailerWeight = double.Parse(data[0], CultureInfo.InvariantCulture) * 1000d;
-                    data = csvPaeser.ReadFields();
+                    data = csvParser.ReadFields();
                     Rallevia.Vehicle.Parameters.Dynamics.TrailerCount = double.Parse(data[0], CultureInfo.InvariantCulture);
                     for (int i = 0; i < 9; i++) {
-                        data = csvPaeser.ReadFields();
+                        data = csvParser.ReadFields();
                     }
-                    data = csvPaeser.ReadFields();
+                    data = csvParser.ReadFields();
                     Rallevia.Vehicle.Parameters.Original.LoadCompensating = double.Parse(data[0], CultureInfo.InvariantCulture);
                 }
             }

@@ -31,9 +31,9 @@ namespace BrasarelToolApi {
         /// <summary>
         /// Create nonselected index color from input color.
         /// </summary>
-        /// <param name="color">Seleted index color.</param>
+        /// <param name="color">Selected index color.</param>
         /// <returns></returns>
-        public static Color NonseledtedIndexColor(Color color) {
+        public static Color NonselectedIndexColor(Color color) {
             // Halving each channel darkens the color; alpha is not passed, so the result is fully
             // opaque.
             return Color.FromArgb(color.R / 2, color.G / 2, color.B / 2);
@@ -42,10 +42,10 @@ namespace BrasarelToolApi {
         /// <summary>
         /// Create nonselected index color from input color.
         /// </summary>
-        /// <param name="color">Seleted index color.</param>
+        /// <param name="color">Selected index color.</param>
         /// <param name="rate">Range in 0 to 1.</param>
         /// <returns></returns>
-        public static Color NonseledtedIndexColor(Color color, double rate) {
+        public static Color NonselectedIndexColor(Color color, double rate) {
             double r;
             // The rate is clamped to 0..1 so each scaled channel stays within 0..255 for
             // Color.FromArgb.

@@ -110,7 +110,7 @@ namespace WindowsFormsApplication1
             // A file without "BVE2" writes nothing, so its notches stay 0 and the window keeps
             // what it had.
             OldBrasarel.TrainDat.Acceleration[] read = new OldBrasarel.TrainDat.Acceleration[8];
-            OpenFile.InportTraindat(this.openFileDialog1.FileName, read);
+            OpenFile.ImportTrainDat(this.openFileDialog1.FileName, read);
             if (this.graph.MaxAcceleration(read) > 0)
             {
                 this.acp = read;

@@ -12,7 +12,7 @@ namespace BrasarelTool.Tests
     public class TrainDatTests
     {
         /// <summary>
-        /// Writes a Train.dat in the layout InportTraindat reads: notch k (1 to 8) accelerates at
+        /// Writes a Train.dat in the layout ImportTrainDat reads: notch k (1 to 8) accelerates at
         /// 0.35k + 0.2 km/h/s up to 10 + 5k km/h; five 31.5 t motor cars and five 30 t trailers.
         /// </summary>
         internal static Acceleration[] ImportTrainDat()
@@ -29,7 +29,7 @@ namespace BrasarelTool.Tests
             // A culture with a decimal comma still reads the file's decimal points.
             CultureInfo culture = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-            OpenFile.InportTraindat(path, acp);
+            OpenFile.ImportTrainDat(path, acp);
             CultureInfo.CurrentCulture = culture;
             OrigMath.CalcRunningResistanceFactor();
             File.Delete(path);
