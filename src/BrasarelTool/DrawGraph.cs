@@ -269,19 +269,19 @@ namespace BrasarelTool {
 		                	switch (type)
 		                	{
 		                		case ValueType.Acceleration:
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromP(j)) - BrasarelToolApi.OrigMath.RunningResistanceAcceleration(this.fromP(j)));
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromPixel(j)) - BrasarelToolApi.OrigMath.RunningResistanceAcceleration(this.fromPixel(j)));
 			                		break;
 		                		case ValueType.Force:
 			                		// Resistance force is divided by MotorcarCount to match the
 			                		// per-motorcar scale of the notch force. A count of zero gives
 			                		// infinity and an undefined cast to int.
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.ForceFromAcceleration(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromP(j))) - BrasarelToolApi.OrigMath.RunningResistanceForce(this.fromP(j)) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.ForceFromAcceleration(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromPixel(j))) - BrasarelToolApi.OrigMath.RunningResistanceForce(this.fromPixel(j)) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
 			                		break;
 		                		case ValueType.Current:
 			                		// Current is shown as a percentage of the highest
 			                		// MaxAcceleration across all notches. It ignores
 			                		// subResistance.
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.CalcCurrentCurve(acp[i - 1], this.fromP(j)) / this.MaxAcceleration(acp) * 100);
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.CalcCurrentCurve(acp[i - 1], this.fromPixel(j)) / this.MaxAcceleration(acp) * 100);
 			                		break;
 		                	}
 		                }
@@ -293,10 +293,10 @@ namespace BrasarelTool {
 		                	switch (type)
 		                	{
 		                		case ValueType.Acceleration:
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.RunningResistanceAcceleration(this.fromP(j)));
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.RunningResistanceAcceleration(this.fromPixel(j)));
 					                    break;
 		                		case ValueType.Force:
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.RunningResistanceForce(this.fromP(j)) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.RunningResistanceForce(this.fromPixel(j)) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
 			                		break;
 		                		case ValueType.Current:
 			                		points[i][j].Y = 0;
@@ -308,13 +308,13 @@ namespace BrasarelTool {
 		                	switch (type)
 		                	{
 		                		case ValueType.Acceleration:
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromP(j)));
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromPixel(j)));
 					                    break;
 		                		case ValueType.Force:
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.ForceFromAcceleration(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromP(j))));
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.ForceFromAcceleration(BrasarelToolApi.OrigMath.CalcAccelerationCurve(acp[i - 1], this.fromPixel(j))));
 			                		break;
 		                		case ValueType.Current:
-			                		points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.CalcCurrentCurve(acp[i - 1], this.fromP(j)) / this.MaxAcceleration(acp) * 100);
+			                		points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.CalcCurrentCurve(acp[i - 1], this.fromPixel(j)) / this.MaxAcceleration(acp) * 100);
 			                		break;
 		                	}
 		                }
@@ -374,13 +374,13 @@ namespace BrasarelTool {
 							switch (type)
 							{
 								case ValueType.Acceleration:
-									points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.MinAccelerationFromForce(table[i - 1][j, 1]) - BrasarelToolApi.OrigMath.RunningResistanceAcceleration(speed));
+									points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.MinAccelerationFromForce(table[i - 1][j, 1]) - BrasarelToolApi.OrigMath.RunningResistanceAcceleration(speed));
 									break;
 								case ValueType.Force:
-									points[i][j].Y = this.toQ(table[i - 1][j, 1] - BrasarelToolApi.OrigMath.RunningResistanceForce(speed) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
+									points[i][j].Y = this.toPixel(table[i - 1][j, 1] - BrasarelToolApi.OrigMath.RunningResistanceForce(speed) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
 									break;
 								case ValueType.Current:
-									points[i][j].Y = this.toQ(table[i - 1][j, 1]);
+									points[i][j].Y = this.toPixel(table[i - 1][j, 1]);
 									break;
 							}
 						}
@@ -392,10 +392,10 @@ namespace BrasarelTool {
 							switch (type)
 							{
 								case ValueType.Acceleration:
-									points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.RunningResistanceAcceleration(speed));
+									points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.RunningResistanceAcceleration(speed));
 									break;
 								case ValueType.Force:
-									points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.RunningResistanceForce(speed) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
+									points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.RunningResistanceForce(speed) / Rallevia.Vehicle.Parameters.Dynamics.MotorcarCount);
 									break;
 								case ValueType.Current:
 									points[i][j].Y = 0;
@@ -407,13 +407,13 @@ namespace BrasarelTool {
 							switch (type)
 							{
 								case ValueType.Acceleration:
-									points[i][j].Y = this.toQ(BrasarelToolApi.OrigMath.MinAccelerationFromForce(table[i - 1][j, 1]));
+									points[i][j].Y = this.toPixel(BrasarelToolApi.OrigMath.MinAccelerationFromForce(table[i - 1][j, 1]));
 									break;
 								case ValueType.Force:
-									points[i][j].Y = this.toQ(table[i - 1][j, 1]);
+									points[i][j].Y = this.toPixel(table[i - 1][j, 1]);
 									break;
 								case ValueType.Current:
-									points[i][j].Y = this.toQ(table[i - 1][j, 1]);
+									points[i][j].Y = this.toPixel(table[i - 1][j, 1]);
 									break;
 							}
 						}
@@ -476,7 +476,7 @@ namespace BrasarelTool {
         /// Converts a pixel column to speed. For example, with a width of 320 and XMax 160, column
         /// 100 becomes speed 50.
         /// </summary>
-        private double fromP(int p)
+        private double fromPixel(int p)
         {
             return (double)p / (double)width * this.XMax;
         }
@@ -485,7 +485,7 @@ namespace BrasarelTool {
         /// Converts a value to pixel height by truncation. With a height of 400 and YMax 4, a value
         /// of 2.5 becomes 250. Values above YMax leave the bitmap.
         /// </summary>
-        private int toQ(double y)
+        private int toPixel(double y)
         {
             return (int)(y / (double)this.YMax * height);
         }
