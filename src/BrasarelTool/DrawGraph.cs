@@ -11,8 +11,7 @@ namespace BrasarelTool {
 	public class DrawGraph {
 		
 		/// <summary>
-		/// One RGB row per notch colour. Notches past the eighth reuse the rows cyclically, so the
-		/// row count must stay 8 to match the modulo in SetPenColor.
+		/// One RGB row per notch colour. Notches past the last row reuse the rows cyclically.
 		/// </summary>
 		int[,] penColor = new int[,]
         {
@@ -459,7 +458,7 @@ namespace BrasarelTool {
                 }
                 for (int i = 0; i < this.MaxNotch; i++)
                 {
-                    int j = i % 8;
+                    int j = i % this.penColor.GetLength(0);
                     if (i == index)
                     {
                         pen[i + 1] = new Pen(Color.FromArgb(penColor[j, 0], penColor[j, 1], penColor[j, 2]));
@@ -478,7 +477,7 @@ namespace BrasarelTool {
         /// </summary>
         private double fromPixel(int p)
         {
-            return (double)p / (double)width * this.XMax;
+            return (double)p / width * this.XMax;
         }
         
         /// <summary>
@@ -487,7 +486,7 @@ namespace BrasarelTool {
         /// </summary>
         private int toPixel(double y)
         {
-            return (int)(y / (double)this.YMax * height);
+            return (int)(y / this.YMax * height);
         }
 
         #region DrawCurve
@@ -499,8 +498,7 @@ namespace BrasarelTool {
         /// </summary>
         public void DrawCurves(Pen[] pen, Point[][] point, int index)
         {
-	        // The non-short-circuit | evaluates both null checks, which is harmless here.
-	        if (pen == null | point == null)
+	        if (pen == null || point == null)
 	        {
 		        return;
 	        }

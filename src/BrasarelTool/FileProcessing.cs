@@ -102,7 +102,7 @@ namespace BrasarelTool {
                     csvParser.SetDelimiters(new string[] { "," });
                     string[] data = csvParser.ReadFields();
                     if (data[0].Contains("BVE2") == false) {
-                        MessageBox.Show(@filepath + "は有効なTrain.datではありません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(filepath + "は有効なTrain.datではありません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                     // Skips the second line; the next eight lines are the notch acceleration rows.
