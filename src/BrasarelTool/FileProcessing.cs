@@ -166,11 +166,11 @@ namespace BrasarelTool {
         /// <summary>
         /// Create CSV writer from two dimensional array.
         /// </summary>
-        /// <param name="h">CSV text heder.</param>
+        /// <param name="header">CSV text header.</param>
         /// <param name="table">Two dimensional array.</param>
         /// <returns></returns>
-        public static string CreateCsv(string h, double[,] table) {
-            string csv = h;
+        public static string CreateCsv(string header, double[,] table) {
+            string csv = header;
             int rows = table.GetLength(0);
             int columns = table.GetLength(1);
 
